@@ -1,0 +1,74 @@
+using System;
+
+namespace VP_FirstProject
+{
+    public delegate void CalculateDelegate(int a);
+    public delegate int ReadDelegate();
+
+    class Example
+    {
+        public int Age { get; set; }
+
+        // --------------------- OOP READING AND PRINTING:
+
+        public int ReadInput()
+        {
+            Console.WriteLine("Enter Diameter :");
+            string d = Console.ReadLine();
+            // int.Parse throws FormatException on non-numeric text and OverflowException outside
+            // the int range; nothing here catches either.
+            int diameter = int.Parse(d);
+
+            return diameter;
+        }
+
+        public void CalculateRadius(int a)
+        {
+            // Integer division drops the remainder, so a diameter of 7 prints radius 3.
+            Console.WriteLine("Radius : " + (a / 2));
+        }
+
+        public void CalculateArea(int a)
+        {
+            // a / 2 is integer division before Math.Pow, so diameter 5 gives PI * 2^2, about
+            // 12.57, not PI * 6.25.
+            Console.WriteLine("Area : " + (Math.PI * Math.Pow(a / 2, 2)));
+        }
+
+        public void CalculateCircumference(int a)
+        {
+            Console.WriteLine("Circumference : " + (2 * (Math.PI * (a / 2))));
+        }
+
+
+    }
+
+    class Runner
+    {
+        static void Main(string[] args)
+        {
+            //--------------------------------------------OOP
+            Example obj = new Example();
+            obj.Age = 123;
+            //----------------------------------------------
+
+            //--------------------------------------DATATYPES PRACTICE:
+            DateTime date = new DateTime(2020, 5, 20);
+
+            TimeSpan early = new TimeSpan(14, 17, 32);
+            decimal tempEarly = 24.1M;
+
+            TimeSpan late = new TimeSpan(3, 16, 10);
+            decimal tempLate = 21.8M;
+
+            // {1,11} right-aligns each TimeSpan in 11 characters so both time labels line up;
+            // {0:d} prints the date in the current culture's short format.
+            string result = String.Format("Temperature on {0:d}:\n{1,11}: {2} degrees (hi)\n{3,11}: {4} degrees (lo)",
+                                 date, early, tempEarly,
+                                 late, tempLate);
+            Console.WriteLine(result);
+        }
+
+
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+namespace VP_FirstProject
+{
+    internal class Program
+    {
+        static void Main(string[] args)
+        {
+            Console.WriteLine("test 2123 123 1231");
+            // Throws IndexOutOfRangeException when started with no arguments.
+            Console.WriteLine(args[0]);
+        }
+    }
+}
