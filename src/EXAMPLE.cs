@@ -24,20 +24,17 @@ namespace VP_FirstProject
 
         public void CalculateRadius(int a)
         {
-            // Integer division drops the remainder, so a diameter of 7 prints radius 3.
-            Console.WriteLine("Radius : " + (a / 2));
+            Console.WriteLine("Radius : " + (a / 2.0));
         }
 
         public void CalculateArea(int a)
         {
-            // a / 2 is integer division before Math.Pow, so diameter 5 gives PI * 2^2, about
-            // 12.57, not PI * 6.25.
-            Console.WriteLine("Area : " + (Math.PI * Math.Pow(a / 2, 2)));
+            Console.WriteLine("Area : " + (Math.PI * Math.Pow(a / 2.0, 2)));
         }
 
         public void CalculateCircumference(int a)
         {
-            Console.WriteLine("Circumference : " + (2 * (Math.PI * (a / 2))));
+            Console.WriteLine("Circumference : " + (2 * (Math.PI * (a / 2.0))));
         }
 
 
@@ -50,6 +47,11 @@ namespace VP_FirstProject
             //--------------------------------------------OOP
             Example obj = new Example();
             obj.Age = 123;
+            ReadDelegate read = obj.ReadInput;
+            CalculateDelegate calculate = obj.CalculateRadius;
+            calculate += obj.CalculateArea;
+            calculate += obj.CalculateCircumference;
+            calculate(read());
             //----------------------------------------------
 
             //--------------------------------------DATATYPES PRACTICE:
