@@ -15,8 +15,12 @@ namespace VP_FirstProject
         {
             Console.WriteLine("Enter Diameter :");
             string d = Console.ReadLine();
-            // int.Parse throws FormatException on non-numeric text and OverflowException outside
-            // the int range; nothing here catches either.
+            // Asks again until the text is a whole number in the int range.
+            while (d != null && !int.TryParse(d, out _))
+            {
+                Console.WriteLine("Enter Diameter :");
+                d = Console.ReadLine();
+            }
             int diameter = int.Parse(d);
 
             return diameter;

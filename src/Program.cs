@@ -6,8 +6,8 @@ namespace VP_FirstProject
         static void Main(string[] args)
         {
             Console.WriteLine("test 2123 123 1231");
-            // Throws IndexOutOfRangeException when started with no arguments.
-            Console.WriteLine(args[0]);
+            if (args.Length > 0)
+                Console.WriteLine(args[0]);
         }
     }
 }

@@ -40,7 +40,6 @@ namespace VP_FirstProject.Tests
                 "   14:17:32: 24.1 degrees (hi)",
                 "   03:16:10: 21.8 degrees (lo)",
                 "" }, Run(() => Start("Runner"), "5\n"));
-            Assert.Throws<FormatException>(() => Run(() => Start("Runner"), "\n"));
         }
 
         [Fact]
@@ -58,7 +57,7 @@ namespace VP_FirstProject.Tests
         public void Program_PrintsLineThenFirstArgument()
         {
             Assert.Equal(new[] { "test 2123 123 1231", "hello", "" }, Run(() => Start("Program", "hello")));
-            Assert.Throws<IndexOutOfRangeException>(() => Run(() => Start("Program")));
+            Assert.Equal(new[] { "test 2123 123 1231", "" }, Run(() => Start("Program")));
         }
     }
 }
