@@ -28,11 +28,11 @@ namespace VP_FirstProject
         /// <summary>
         /// Virtual so a derived publisher can change how or whether the event is raised.
         /// </summary>
-        protected virtual void OnProcessCompleted(object abc, StudentData test)
+        protected virtual void OnProcessCompleted(object sender, StudentData args)
         {
             // The null-conditional call skips raising when no handler is attached, so StartProcess
             // works without subscribers.
-            ProcessCompleted?.Invoke(abc, test);
+            ProcessCompleted?.Invoke(sender, args);
         }
 
     }
