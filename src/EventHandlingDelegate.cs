@@ -40,7 +40,7 @@ namespace VP_FirstProject
     public class Subscriber
     {
         /// <summary>
-        /// Both Subscriber and Runner declare a static Main, so the build must name the entry
+        /// Subscriber, Runner and Program each declare a static Main, so the build must name the entry
         /// point.
         /// </summary>
         public static void Main()
